@@ -1,4 +1,6 @@
+using System;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Security;
 
 partial class Module {
@@ -7,14 +9,17 @@ partial class Module {
     /// raw native result (a BOOL, a handle, an error code or a pointer), and a failure never
     /// becomes a managed exception, so every caller must check the returned value itself.
     /// </summary>
+    [DllImport("msvcrt")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int fclose(_iobuf* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void NativeRoutine();
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint strlen(sbyte* p0);
+    [DllImport("msvcrt")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int memcmp(void* p0, void* p1, uint p2);
+    [DllImport("user32")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SendMessageA(HWND__* p0, uint p1, uint p2, int p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
@@ -23,12 +28,14 @@ partial class Module {
     public static extern void InitCommonControls();
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe tm* localtime(int* p0);
+    [DllImport("msvcrt")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void free(void* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void _splitpath(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint GetModuleFileNameA(HINSTANCE__* p0, sbyte* p1, uint p2);
+    [DllImport("msvcrt")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* malloc(uint p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
@@ -55,8 +62,10 @@ partial class Module {
     public static extern unsafe int SetDlgItemTextA(HWND__* p0, int p1, sbyte* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int LoadStringA(HINSTANCE__* p0, uint p1, sbyte* p2, int p3);
+    [DllImport("user32")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int EndDialog(HWND__* p0, int p1);
+    [DllImport("user32")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SendDlgItemMessageA(HWND__* p0, int p1, uint p2, uint p3, int p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
@@ -69,8 +78,10 @@ partial class Module {
     public static extern unsafe int GetFileTime(void* p0, _FILETIME* p1, _FILETIME* p2, _FILETIME* p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* CreateFileA(sbyte* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
+    [DllImport("kernel32")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint GetSystemDirectoryA(sbyte* p0, uint p1);
+    [DllImport("kernel32")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint GetWindowsDirectoryA(sbyte* p0, uint p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
@@ -79,10 +90,12 @@ partial class Module {
     public static extern unsafe int mktime(tm* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int time(int* p0);
+    [DllImport("kernel32")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int lstrlenA(sbyte* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* fgets(sbyte* p0, int p1, _iobuf* p2);
+    [DllImport("msvcrt")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern unsafe _iobuf* fopen(sbyte* p0, sbyte* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
@@ -284,6 +297,22 @@ partial class Module {
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern uint _WinMainCRTStartup();
 
+    // The access log's stream, which the log-file closer closes.
+    public static unsafe _iobuf* g_fp;
+    // The option chosen in the two-option dialog, handed to EndDialog.
+    public static int g_ReturnCancel;
+
+    /// <summary>
+    /// Constructs the log-file closer when the module starts and releases it when the process
+    /// exits, as the C++ runtime does for a global object, so that the access log is closed.
+    /// </summary>
+    static unsafe Module()
+    {
+        FACCLOGACCESSLOGFILECLOSER* closer =
+            InitAccessLogFileCloser((FACCLOGACCESSLOGFILECLOSER*)malloc((uint)sizeof(FACCLOGACCESSLOGFILECLOSER)));
+        AppDomain.CurrentDomain.ProcessExit += (sender, e) => ReleaseAccessLogFileCloser(closer);
+    }
+
     /// <summary>
     /// Stands in as the constructor for the log-file closer. There is no state to set up, so it
     /// hands back the same pointer it was given.
@@ -450,15 +479,15 @@ partial class Module {
     }
 
     /// <summary>
-    /// Allocates n0 rows of n1 bytes each with malloc. The pointer table is sized at 4 bytes per
-    /// entry (n0 &lt;&lt; 2), so n0 = 10 gives 40 bytes. That matches the pointer size only in a
-    /// 32-bit process. The result must be released with freeChar2D, using the same n0.
+    /// Allocates n0 rows of n1 bytes each with malloc. The pointer table holds n0 row pointers,
+    /// each the size of a pointer in this process. The result must be released with freeChar2D,
+    /// using the same n0.
     /// </summary>
     public static unsafe sbyte **mallocChar2D(int n0, int n1)
     {
         // The row buffers are not zeroed, so each row must be written before it is read as a
         // string.
-        sbyte **malc2d = (sbyte **)malloc((uint)((int)n0 << 2));
+        sbyte **malc2d = (sbyte **)malloc((uint)(n0 * sizeof(sbyte *)));
 
         for (int cnt = 0; cnt < n0; cnt = cnt + 1)
             malc2d[cnt] = (sbyte *)malloc((uint)(n1));
