@@ -87,8 +87,10 @@ public unsafe class ModuleTests
     public void Char2DRowsHoldTheirStrings()
     {
         sbyte** rows = Module.mallocChar2D(100, 16);
-        for (int i = 0; i < 100; i++)
-            Marshal.Copy(CString("row " + i), 0, (IntPtr)rows[i], CString("row " + i).Length);
+        for (int i = 0; i < 100; i++) {
+            byte[] text = CString("row " + i);
+            Marshal.Copy(text, 0, (IntPtr)rows[i], text.Length);
+        }
         for (int i = 0; i < 100; i++)
             Assert.Equal("row " + i, new string(rows[i]));
         Module.freeChar2D(rows, 100, 16);
