@@ -317,7 +317,7 @@ partial class Module {
     /// Stands in as the constructor for the log-file closer. There is no state to set up, so it
     /// hands back the same pointer it was given.
     /// </summary>
-    [System.Runtime.CompilerServices.SpecialName]
+    [SpecialName]
     public static unsafe FACCLOGACCESSLOGFILECLOSER* InitAccessLogFileCloser(FACCLOGACCESSLOGFILECLOSER* b)
     {
         return (b);
@@ -342,7 +342,7 @@ partial class Module {
     /// </summary>
     public static unsafe int IsEqualGUID(_GUID* rguid1, _GUID* rguid2)
     {
-        return ((memcmp((void*)rguid1, (void*)rguid2, 16u) != 0) ? 0 : 1);
+        return ((memcmp(rguid1, rguid2, 16u) != 0) ? 0 : 1);
     }
 
     /// <summary>
@@ -350,7 +350,7 @@ partial class Module {
     /// </summary>
     public static unsafe int GuidEquals(_GUID* guidOne, _GUID* guidOther)
     {
-        return ((memcmp((void*)guidOne, (void*)guidOther, 16u) != 0) ? 0 : 1);
+        return ((memcmp(guidOne, guidOther, 16u) != 0) ? 0 : 1);
     }
 
     /// <summary>
@@ -449,7 +449,7 @@ partial class Module {
         // The first character must be a digit (0x30 to 0x39), so a leading dot fails even when the
         // dot count is right.
         sbyte cx = *ChkCode;
-        if ((cx < (sbyte)0x30) || (cx > (sbyte)0x39)) {
+        if ((cx < 0x30) || (cx > 0x39)) {
             return (1);
         }
         // The scan starts at index 1 because index 0 was checked above. A one-character string
@@ -490,7 +490,7 @@ partial class Module {
         sbyte **malc2d = (sbyte **)malloc((uint)(n0 * sizeof(sbyte *)));
 
         for (int cnt = 0; cnt < n0; cnt = cnt + 1)
-            malc2d[cnt] = (sbyte *)malloc((uint)(n1));
+            malc2d[cnt] = (sbyte *)malloc((uint)n1);
 
         return (malc2d);
     }
@@ -502,7 +502,7 @@ partial class Module {
     public static unsafe void freeChar2D(sbyte **matrix, int n0, int n1)
     {
         for (int i = 0; i < n0; i = i + 1)
-            free((sbyte *)matrix[i]);
-        free((sbyte *)matrix);
+            free(matrix[i]);
+        free(matrix);
     }
 }
