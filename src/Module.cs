@@ -318,9 +318,9 @@ partial class Module {
     /// hands back the same pointer it was given.
     /// </summary>
     [SpecialName]
-    public static unsafe FACCLOGACCESSLOGFILECLOSER* InitAccessLogFileCloser(FACCLOGACCESSLOGFILECLOSER* b)
+    public static unsafe FACCLOGACCESSLOGFILECLOSER* InitAccessLogFileCloser(FACCLOGACCESSLOGFILECLOSER* closer)
     {
-        return (b);
+        return (closer);
     }
 
     /// <summary>
@@ -328,7 +328,7 @@ partial class Module {
     /// null check means releasing a closer whose file never opened does nothing. g_fp is not set to
     /// null here, so a second release would pass the same stream to fclose again.
     /// </summary>
-    public static unsafe void ReleaseAccessLogFileCloser(FACCLOGACCESSLOGFILECLOSER* b)
+    public static unsafe void ReleaseAccessLogFileCloser(FACCLOGACCESSLOGFILECLOSER* closer)
     {
         if (g_fp != null) {
             fclose(g_fp);
@@ -448,31 +448,31 @@ partial class Module {
         }
         // The first character must be a digit (0x30 to 0x39), so a leading dot fails even when the
         // dot count is right.
-        sbyte cx = *ChkCode;
-        if ((cx < 0x30) || (cx > 0x39)) {
+        sbyte first = *ChkCode;
+        if ((first < 0x30) || (first > 0x39)) {
             return (1);
         }
         // The scan starts at index 1 because index 0 was checked above. A one-character string
         // skips the loop, has no dots, and is rejected by the dot-count test.
-        uint cy = 1u;
-        int cz = 0;
+        uint index = 1u;
+        int dots = 0;
         if (1 < lstrlenA(ChkCode)) {
             do {
-                sbyte b = ChkCode[cy];
+                sbyte b = ChkCode[index];
                 if (b == 0x2e) {
-                    cz = cz + 1;
+                    dots = dots + 1;
                 }
                 // Any character other than a digit or a dot rejects the whole string. This covers
                 // spaces, signs and trailing newlines.
                 if (((b < 48) || (b > 57)) && (b != 0x2e)) {
                     return (1);
                 }
-                cy = cy + 1;
-            } while (cy < lstrlenA(ChkCode));
+                index = index + 1;
+            } while (index < lstrlenA(ChkCode));
         }
         // Exactly three dots are required, which means four parts. Empty parts such as "1..2.3"
         // still pass this test.
-        if (cz != 3) {
+        if (dots != 3) {
             return (1);
         }
         return (0);
@@ -487,12 +487,12 @@ partial class Module {
     {
         // The row buffers are not zeroed, so each row must be written before it is read as a
         // string.
-        sbyte **malc2d = (sbyte **)malloc((uint)(n0 * sizeof(sbyte *)));
+        sbyte **matrix = (sbyte **)malloc((uint)(n0 * sizeof(sbyte *)));
 
         for (int cnt = 0; cnt < n0; cnt = cnt + 1)
-            malc2d[cnt] = (sbyte *)malloc((uint)n1);
+            matrix[cnt] = (sbyte *)malloc((uint)n1);
 
-        return (malc2d);
+        return (matrix);
     }
 
     /// <summary>
